@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.ServiceModel;
+using System.ServiceModel.Configuration;
+using System.ServiceModel.Description;
+using System.ServiceModel.Web;
+using System.ServiceModel.Activation;
+using VeltaVik.GarlaTo.Dominio.Entidades;
+using VeltaVik.GarlaTo.Servicios.DTOs;
+using VeltaVik.GarlaTo.ServiciosAplicacion.ServiciosAplicacion;
+
+namespace VeltaVik.GarlaTo.WcfServices
+{
+    [ServiceContract]
+    public interface IIntModoService
+    {
+        [OperationContract()]
+        [WebInvoke(Method = "GET", UriTemplate = "ObtenerTodos?conexionBd={conexionBd}",
+            ResponseFormat = WebMessageFormat.Json)]        
+        [ApplyDataContractResolver]
+        List<IntModo> ObtenerTodos(string conexionBd);
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using VeltaVik.GarlaTo.Dominio.Entidades;
+
+namespace VeltaVik.GarlaTo.WcfServices
+{
+    /// <summary>
+    /// Read-only contract for budget lines.
+    /// </summary>
+    [ServiceContract]
+    public interface ILPresupuestosService
+    {       
+        /// <summary>
+        /// Wrapped: the array arrives inside an object named after the operation result.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke(Method = "GET",
+            UriTemplate = "ObtenerTodos",
+            ResponseFormat = WebMessageFormat.Json,
+            BodyStyle = WebMessageBodyStyle.Wrapped)]
+        [ApplyDataContractResolver]
+        List<LPresupuesto> ObtenerTodos();
+        
+        /// <summary>
+        /// Returns entities, not a DTO, as a bare JSON array. An absent filter query value binds as
+        /// null.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke(Method = "GET",
+            UriTemplate = "BusquedaLista?filtro={filtro}",
+            ResponseFormat = WebMessageFormat.Json
+           )]
+        [ApplyDataContractResolver]
+        List<LPresupuesto> BusquedaLista(string filtro);
+    }
+}

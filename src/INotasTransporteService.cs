@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using VeltaVik.GarlaTo.Dominio.Entidades;
+
+namespace VeltaVik.GarlaTo.WcfServices
+{
+    /// <summary>
+    /// Read-only contract for transport notes.
+    /// </summary>
+    [ServiceContract]
+    public interface INotasTransporteService
+    {
+        /// <summary>
+        /// Wrapped: the array arrives inside an object named after the operation result.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke(Method = "GET",
+            UriTemplate = "ObtenerTodos",
+            ResponseFormat = WebMessageFormat.Json,
+            BodyStyle = WebMessageBodyStyle.Wrapped)]
+        [ApplyDataContractResolver]
+        List<NotaTransporte> ObtenerTodos();
+
+        /// <summary>
+        /// Bare JSON array. An absent filter query value binds as null.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke(Method = "GET",
+            UriTemplate = "BusquedaRapida?filtro={filtro}",
+            ResponseFormat = WebMessageFormat.Json
+           )]
+        [ApplyDataContractResolver]
+        List<NotaTransporte> BusquedaRapida(string filtro);
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using VeltaVik.GarlaTo.Dominio.Entidades;
+using VeltaVik.GarlaTo.Servicios.DTOs.Pago;
+
+namespace VeltaVik.GarlaTo.WcfServices
+{
+    /// <summary>
+    /// Read-only contract for payments.
+    /// </summary>
+    [ServiceContract]
+    public interface IPagosService
+    {
+        /// <summary>
+        /// Wrapped: the array arrives inside an object named after the operation result.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke(Method = "GET",
+            UriTemplate = "ObtenerTodos",
+            ResponseFormat = WebMessageFormat.Json,
+            BodyStyle = WebMessageBodyStyle.Wrapped)]
+        [ApplyDataContractResolver]
+        List<Pago> ObtenerTodos();
+
+        /// <summary>
+        /// Returns the search DTO as a bare array. An absent filter query value binds as null.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke(Method = "GET",
+            UriTemplate = "BusquedaRapida?filtro={filtro}",
+            ResponseFormat = WebMessageFormat.Json
+           )]
+        [ApplyDataContractResolver]
+        List<PagoBusquedaRapidaDTO> BusquedaRapida(string filtro);
+    }
+}
