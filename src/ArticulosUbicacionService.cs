@@ -1,6 +1,5 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
 using VeltaVik.GarlaTo.Servicios;
-using VeltaVik.GarlaTo.Transversal.Excepciones;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using System;

@@ -1,6 +1,5 @@
 using VeltaVik.GarlaTo.Servicios;
 using VeltaVik.GarlaTo.Servicios.DTOs.BI;
-using VeltaVik.GarlaTo.Transversal.Excepciones;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using System.Collections.Generic;

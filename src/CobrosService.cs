@@ -1,7 +1,6 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
 using VeltaVik.GarlaTo.Servicios;
 using VeltaVik.GarlaTo.Servicios.DTOs.Cobro;
-using VeltaVik.GarlaTo.Transversal.Excepciones;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using System;

@@ -7,10 +7,11 @@ using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using VeltaVik.GarlaTo.Servicios;
 using VeltaVik.GarlaTo.Servicios.DTOs.Familia;
-using Dominio = VeltaVik.GarlaTo.Dominio.Entidades;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {
+    using Dominio = VeltaVik.GarlaTo.Dominio.Entidades;
+
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public class FamiliasService : IFamiliasService
     {

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.AlbaranCl;
 using VeltaVik.GarlaTo.Servicios.Busqueda;
-using VeltaVik.GarlaTo.Servicios.DTOs.Albaran;
 using VeltaVik.GarlaTo.Servicios.DTOs.AlbaranCl;
 using VeltaVik.GarlaTo.Servicios.DTOs.Lotes;
 

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Articulo;
 using VeltaVik.GarlaTo.Servicios.Busqueda;
 using VeltaVik.GarlaTo.Servicios.DTOs.Articulo;
 

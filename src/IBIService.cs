@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using VeltaVik.GarlaTo.ServiciosAplicacion;
 using VeltaVik.GarlaTo.Servicios.DTOs.BI;
 
 namespace VeltaVik.GarlaTo.WcfServices

@@ -1,5 +1,4 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Articulo;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;

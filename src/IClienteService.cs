@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Cliente;
 using VeltaVik.GarlaTo.Servicios.Busqueda;
 using VeltaVik.GarlaTo.Servicios.DTOs.Cliente;
 

@@ -1,5 +1,4 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Cobro;
 using VeltaVik.GarlaTo.Servicios.Busqueda;
 using VeltaVik.GarlaTo.Servicios.DTOs.Cobro;
 using System;

@@ -1,10 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Configuracion;
 using VeltaVik.GarlaTo.Servicios.Busqueda;
-using VeltaVik.GarlaTo.Servicios.DTOs.Albaran;
-using VeltaVik.GarlaTo.Servicios.DTOs.Configuracion;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {

@@ -1,9 +1,7 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Direccion;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using VeltaVik.GarlaTo.Servicios.DTOs.Direccion;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {

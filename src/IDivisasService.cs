@@ -1,10 +1,8 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.IServicios.Divisa;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Servicios.Busqueda;
-using VeltaVik.GarlaTo.Servicios.DTOs.Divisa;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {

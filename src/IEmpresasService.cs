@@ -7,8 +7,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion.ServiciosAplicacion;
-using VeltaVik.GarlaTo.Servicios.DTOs;
 using VeltaVik.GarlaTo.Servicios.DTOs.Empleado;
 using VeltaVik.GarlaTo.WcfServices;
 using VeltaVik.GarlaTo.Dominio.Entidades.Enumeraciones;

@@ -7,8 +7,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.Servicios.DTOs;
-using VeltaVik.GarlaTo.Servicios.DTOs.Intervenciones;
 
 
 namespace VeltaVik.GarlaTo.WcfServices

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Web;
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.Servicios.DTOs.PedidoArticuloRecibir;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {

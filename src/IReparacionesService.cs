@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Dominio.Entidades;
 using VeltaVik.GarlaTo.Servicios.DTOs.Reparacion;
-using VeltaVik.GarlaTo.Servicios.DTOs.Agenda;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {

@@ -1,6 +1,4 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion;
-using VeltaVik.GarlaTo.ServiciosAplicacion.Catalogos;
 using VeltaVik.GarlaTo.Servicios.DTOs.Subfamilia;
 using System;
 using System.Collections.Generic;

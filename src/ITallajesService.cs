@@ -1,12 +1,10 @@
 using VeltaVik.GarlaTo.Dominio.Entidades;
-using VeltaVik.GarlaTo.ServiciosAplicacion;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using log4net;
-using VeltaVik.GarlaTo.ServiciosAplicacion.Catalogos;
 
 namespace VeltaVik.GarlaTo.WcfServices
 {

@@ -4,9 +4,7 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Servicios;
-using VeltaVik.GarlaTo.ServiciosAplicacion;
 using log4net;
-using VeltaVik.GarlaTo.ServiciosAplicacion.Catalogos;
 using VeltaVik.GarlaTo.Dominio.Entidades;
 
 namespace VeltaVik.GarlaTo.WcfServices

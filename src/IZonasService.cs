@@ -4,8 +4,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Servicios;
-using VeltaVik.GarlaTo.ServiciosAplicacion;
-using VeltaVik.GarlaTo.ServiciosAplicacion.Catalogos;
 using VeltaVik.GarlaTo.Dominio.Entidades;
 using VeltaVik.GarlaTo.Servicios.DTOs.Zona;
 using log4net;

@@ -1,0 +1,8 @@
+namespace VeltaVik.GarlaTo.Dominio.Entidades.Enumeraciones
+{
+    public enum SfcTipoFichaje
+    {
+        Entrada,
+        Salida
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class Familia
+    {
+        public int Id { get; set; }
+        public string Descripcion { get; set; }
+        public bool Web { get; set; }
+        public DateTime FechaModificacion { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class Inventario
+    {
+        public int Id { get; set; }
+        public int IdLocal { get; set; }
+        public string Descripcion { get; set; }
+        public DateTime Fecha { get; set; }
+    }
+}

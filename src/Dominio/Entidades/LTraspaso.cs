@@ -1,0 +1,12 @@
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class LTraspaso
+    {
+        public int Id { get; set; }
+        public int IdLocal { get; set; }
+        public int IdTraspaso { get; set; }
+        public int IdArticulo { get; set; }
+        public string Descripcion { get; set; }
+        public decimal Cantidad { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class PedidoPr
+    {
+        public int Id { get; set; }
+        public int IdLocal { get; set; }
+        public int Numero { get; set; }
+        public DateTime Fecha { get; set; }
+        public int IdProveedor { get; set; }
+        public decimal Total { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class RegistroEmpresa
+    {
+        public int Id { get; set; }
+        public string Nombre { get; set; }
+        public string Nif { get; set; }
+    }
+}

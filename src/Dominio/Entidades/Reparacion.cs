@@ -1,0 +1,16 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class Reparacion
+    {
+        public int Id { get; set; }
+        public int IdLocal { get; set; }
+        public int Numero { get; set; }
+        public DateTime Fecha { get; set; }
+        public int IdCliente { get; set; }
+        public int IdTecnico { get; set; }
+        public string Descripcion { get; set; }
+        public bool Cerrada { get; set; }
+    }
+}

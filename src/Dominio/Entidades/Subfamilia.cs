@@ -1,0 +1,13 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class Subfamilia
+    {
+        public int Id { get; set; }
+        public string Descripcion { get; set; }
+        public bool Web { get; set; }
+        public DateTime FechaModificacion { get; set; }
+        public int IdFamilia { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Dominio.Entidades
+{
+    public class Tallaje
+    {
+        public int Id { get; set; }
+        public string Descripcion { get; set; }
+        public DateTime FechaModificacion { get; set; }
+    }
+}

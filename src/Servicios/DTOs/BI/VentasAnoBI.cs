@@ -1,0 +1,11 @@
+namespace VeltaVik.GarlaTo.Servicios.DTOs.BI
+{
+    public class VentasAnoBI
+    {
+        public string Id { get; set; }
+        public string Descripcion { get; set; }
+        public int Ano { get; set; }
+        public decimal Importe { get; set; }
+        public decimal Unidades { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace VeltaVik.GarlaTo.Servicios.DTOs.PedidoPr
+{
+    public class PedidoPrBusquedaRapidaDTO
+    {
+        public int Id { get; set; }
+        public int IdLocal { get; set; }
+        public int Numero { get; set; }
+        public DateTime Fecha { get; set; }
+        public decimal Total { get; set; }
+        public string Proveedor { get; set; }
+    }
+}

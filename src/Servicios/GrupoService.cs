@@ -1,0 +1,9 @@
+using VeltaVik.GarlaTo.Dominio.Entidades;
+using VeltaVik.GarlaTo.Servicios.Busqueda;
+
+namespace VeltaVik.GarlaTo.Servicios
+{
+    public class GrupoService : ServicioTabla<Grupo>, IGrupoService
+    {
+    }
+}

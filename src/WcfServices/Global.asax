@@ -1,0 +1,1 @@
+<%@ Application Inherits="WcfServices.Global" Language="C#" %>

@@ -1,0 +1,37 @@
+#!/bin/bash
+# Builds the services if needed, creates App_Data/GarlaTo.db from the schema when it is missing and serves
+# the web root through fastcgi-mono-server4 behind nginx on 127.0.0.1:$PORT (8080) until stopped.
+set -e
+cd "$(dirname "$0")"
+PORT=${PORT:-8080}
+FASTCGI_PORT=${FASTCGI_PORT:-9000}
+web=$PWD/src/WcfServices
+dotnet build src -nologo -v q
+[ -f "$web/App_Data/GarlaTo.db" ] || sqlite3 "$web/App_Data/GarlaTo.db" < "$web/App_Data/GarlaTo.sql"
+run=$(mktemp -d)
+cat > "$run/nginx.conf" <<EOF
+daemon off;
+pid $run/nginx.pid;
+error_log stderr;
+events {}
+http {
+  access_log off;
+  client_body_temp_path $run;
+  fastcgi_temp_path $run;
+  server {
+    listen 127.0.0.1:$PORT;
+    root $web;
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
+    }
+  }
+}
+EOF
+MONO_THREADS_PER_CPU=${MONO_THREADS_PER_CPU:-500} fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:$FASTCGI_PORT &
+fastcgi=$!
+trap 'kill $fastcgi 2>/dev/null; rm -rf "$run"' EXIT
+trap 'exit 0' INT TERM
+nginx -c "$run/nginx.conf"
