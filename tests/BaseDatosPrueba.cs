@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Dapper;
 using VeltaVik.GarlaTo.Servicios;
 using Xunit;
@@ -19,6 +22,21 @@ namespace VeltaVik.GarlaTo.Tests
             Directory.CreateDirectory(carpeta);
             AppDomain.CurrentDomain.SetData("DataDirectory", carpeta);
             Ejecutar(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GarlaTo.sql")));
+        }
+
+        /// <summary>
+        /// Calls the service class's operation by name; string arguments not given are null.
+        /// </summary>
+        protected static List<object> Llamar(Type servicio, string operacion, params object[] argumentos)
+        {
+            var metodo = servicio.GetMethod(operacion);
+            var valores = argumentos.Concat(metodo.GetParameters().Skip(argumentos.Length).Select(p => (object)null)).ToArray();
+            return ((IEnumerable)metodo.Invoke(Activator.CreateInstance(servicio), valores)).Cast<object>().ToList();
+        }
+
+        protected static List<object> Ids(IEnumerable<object> filas)
+        {
+            return filas.Select(f => f.GetType().GetProperty("Id").GetValue(f)).ToList();
         }
 
         protected static void Ejecutar(string sql)
