@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using VeltaVik.GarlaTo.WcfServices;
 using Xunit;
@@ -30,25 +31,46 @@ namespace VeltaVik.GarlaTo.Tests
         [InlineData(typeof(LPresupuestosService), "LPresupuesto", "Descripcion", "BusquedaLista")]
         [InlineData(typeof(LRegularizacionesService), "LRegularizacion", "Descripcion", "BusquedaLista")]
         [InlineData(typeof(LocalesService), "Local", "Descripcion", "BusquedaRapida")]
-        public void ObtenerTodosYBusqueda(Type servicio, string tabla, string columna, string busqueda)
+        [InlineData(typeof(IntModoService), "IntModo")]
+        [InlineData(typeof(IntTiposService), "IntTipo")]
+        [InlineData(typeof(ArticulosColorService), "ArticuloColor", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ArticulosCuentaContableService), "ArticuloCuentaContable", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ArticulosEanService), "ArticuloEan", "Ean", "BusquedaRapida")]
+        [InlineData(typeof(ArticulosEmbalajeService), "ArticuloEmbalaje", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ArticulosMarcaService), "ArticuloMarca", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ArticulosMontajeService), "ArticuloMontaje", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ArticulosProveedorService), "ArticuloProveedor", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(CuentasContableService), "CuentaContable", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(DivisasService), "Divisa", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(EmbalajesService), "Embalaje", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(EmpresasService), "Empresa", "Nombre", "BusquedaRapida")]
+        [InlineData(typeof(ProveedoresService), "Proveedor", "Nombre", "BusquedaRapida")]
+        [InlineData(typeof(ZonasService), "Zona", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(TarifasService), "Tarifa", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(MarcasService), "Marcas", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(SeccionesService), "Seccion", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(SubfamiliasService), "Subfamilia", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(TallajesService), "Tallaje", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(LTallajesService), "LTallaje", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ComentariosGrupoService), "ComentariosGrupo", "Descripcion", "BusquedaRapida")]
+        public void ObtenerTodosYBusqueda(Type servicio, string tabla, string columna = "Descripcion", string busqueda = null)
         {
             Ejecutar("INSERT INTO " + tabla + " (Id, " + columna + ") VALUES (1, '101'), (2, 'A202'), (3, 'a302')");
             Assert.Equal(new object[] { 1, 2, 3 }, Ids(Llamar(servicio, "ObtenerTodos")));
-            Assert.Equal(new object[] { 2, 3 }, Ids(Llamar(servicio, busqueda, "02")));
-        }
-
-        [Theory]
-        [InlineData(typeof(IntModoService), "IntModo")]
-        [InlineData(typeof(IntTiposService), "IntTipo")]
-        public void ObtenerTodosDeLaConexion(Type servicio, string tabla)
-        {
-            Ejecutar("INSERT INTO " + tabla + " (Id, Descripcion) VALUES (1, 'Uno'), (2, 'Dos')");
-            Assert.Equal(new object[] { 1, 2 }, Ids(Llamar(servicio, "ObtenerTodos", "GarlaTo")));
+            if (busqueda != null)
+            {
+                Assert.Equal(new object[] { 2, 3 }, Ids(Llamar(servicio, busqueda, "02")));
+            }
         }
 
         [Theory]
         [InlineData(typeof(ColoresService), "Colores")]
         [InlineData(typeof(FamiliasService), "Familia")]
+        [InlineData(typeof(MarcasService), "Marcas")]
+        [InlineData(typeof(SeccionesService), "Seccion")]
+        [InlineData(typeof(SubfamiliasService), "Subfamilia")]
+        [InlineData(typeof(TallajesService), "Tallaje")]
+        [InlineData(typeof(LTallajesService), "LTallaje")]
         public void ObtenerModificadosDesdeLaFecha(Type servicio, string tabla)
         {
             Ejecutar("INSERT INTO " + tabla + " (Id, FechaModificacion) VALUES (1, '2026-02-28 23:59:59'), (2, '2026-03-01 00:00:00'), " +
@@ -60,11 +82,24 @@ namespace VeltaVik.GarlaTo.Tests
             Assert.IsType<FormatException>(error.InnerException);
         }
 
-        [Fact]
-        public void FamiliasActivasWeb()
+        [Theory]
+        [InlineData(typeof(FamiliasService), "Familia")]
+        [InlineData(typeof(MarcasService), "Marcas")]
+        [InlineData(typeof(SeccionesService), "Seccion")]
+        [InlineData(typeof(SubfamiliasService), "Subfamilia")]
+        public void ActivasWeb(Type servicio, string tabla)
         {
-            Ejecutar("INSERT INTO Familia (Id, Descripcion, Web) VALUES (1, 'Bebidas', 1), (2, 'Postres', 0), (3, 'Tapas', 1)");
-            Assert.Equal(new object[] { 1, 3 }, Ids(Llamar(typeof(FamiliasService), "ObtenerActivasWeb")));
+            Ejecutar("INSERT INTO " + tabla + " (Id, Descripcion, Web) VALUES (1, 'Bebidas', 1), (2, 'Postres', 0), (3, 'Tapas', 1)");
+            Assert.Equal(new object[] { 1, 3 }, Ids(Llamar(servicio, "ObtenerActivasWeb")));
+        }
+
+        [Fact]
+        public void ComentariosPorGrupo()
+        {
+            Ejecutar("INSERT INTO ComentariosGrupo VALUES (1, 5, 'Punto'), (2, 6, 'Hielo'), (3, 5, 'Guarnición'); " +
+                "INSERT INTO Comentarios VALUES (1, 1, 'Poco hecha'), (2, 2, 'Sin hielo'), (3, 1, 'Al punto')");
+            Assert.Equal(new[] { 1, 3 }, new ComentariosGrupoService().ObtenerGruposArticulos(5).Select(g => g.Id));
+            Assert.Equal(new[] { 1, 3 }, new ComentariosService().ObtenerComentarios(1).Select(c => c.Id));
         }
     }
 }
