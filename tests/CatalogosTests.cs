@@ -53,6 +53,21 @@ namespace VeltaVik.GarlaTo.Tests
         [InlineData(typeof(TallajesService), "Tallaje", "Descripcion", "BusquedaRapida")]
         [InlineData(typeof(LTallajesService), "LTallaje", "Descripcion", "BusquedaRapida")]
         [InlineData(typeof(ComentariosGrupoService), "ComentariosGrupo", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(AlbaranesClService), "AlbaranCl", "Numero", "BusquedaRapida")]
+        [InlineData(typeof(AlbaranesPrService), "AlbaranPr", "Numero", "BusquedaRapida")]
+        [InlineData(typeof(NotasTransporteService), "NotaTransporte", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(PagosService), "Pago", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(RegularizacionesService), "Regularizacion", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(ReservasService), "Reserva", "Numero", "BusquedaRapida")]
+        [InlineData(typeof(TraspasosService), "Traspaso", "Descripcion", "BusquedaRapida")]
+        [InlineData(typeof(LReparacionesService), "LReparacion", "Descripcion", "BusquedaLista")]
+        [InlineData(typeof(LReservasService), "LReserva", "Descripcion", "BusquedaLista")]
+        [InlineData(typeof(LTraspasosService), "LTraspaso", "Descripcion", "BusquedaLista")]
+        [InlineData(typeof(PedidosPrService), "PedidoPr", "Numero", "BusquedaRapida")]
+        [InlineData(typeof(PresupuestosService), "Presupuesto", "Numero", "BusquedaRapida")]
+        [InlineData(typeof(ObrasService), "Obra")]
+        [InlineData(typeof(SalonService), "Salon")]
+        [InlineData(typeof(DireccionesService), "Direccion")]
         public void ObtenerTodosYBusqueda(Type servicio, string tabla, string columna = "Descripcion", string busqueda = null)
         {
             Ejecutar("INSERT INTO " + tabla + " (Id, " + columna + ") VALUES (1, '101'), (2, 'A202'), (3, 'a302')");
