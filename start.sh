@@ -30,8 +30,9 @@ http {
   }
 }
 EOF
-MONO_THREADS_PER_CPU=${MONO_THREADS_PER_CPU:-500} fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:$FASTCGI_PORT &
+# Mono's WCF ends the server on some malformed requests (a body-less POST, a non-numeric id): start it again.
+while true; do fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:$FASTCGI_PORT || sleep 1; done &
 fastcgi=$!
-trap 'kill $fastcgi 2>/dev/null; rm -rf "$run"' EXIT
+trap 'kill $fastcgi 2>/dev/null; pkill -f "fastcgi-mono-server4.exe /applications=/:$web"; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
 nginx -c "$run/nginx.conf"

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
+using System.ServiceModel.Web;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using VeltaVik.GarlaTo.Servicios;
@@ -182,6 +183,11 @@ namespace VeltaVik.GarlaTo.WcfServices
             {
                 var servicio = GetServicio();
                 servicio.CerrarComanda(idFactura, idLocal, conexionBd);
+                // Mono's host fails on an empty reply body: a void operation answers without one.
+                if (WebOperationContext.Current != null)
+                {
+                    WebOperationContext.Current.OutgoingResponse.SuppressEntityBody = true;
+                }
             }
             catch (Exception ex)
             {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Configuration;
+using System.ServiceModel.Web;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using VeltaVik.GarlaTo.Dominio.Entidades;
@@ -29,11 +30,21 @@ namespace VeltaVik.GarlaTo.WcfServices
         public void Borrar(int id, int idLocal, string conexionBd = "")
         {
             GetServicio().Borrar(id, idLocal, conexionBd);
+            // Mono's host fails on an empty reply body: a void operation answers without one.
+            if (WebOperationContext.Current != null)
+            {
+                WebOperationContext.Current.OutgoingResponse.SuppressEntityBody = true;
+            }
         }
 
         public void Actualizar(int id, int idLocal, decimal cantidad, string conexionBd = "")
         {
             GetServicio().Actualizar(id, idLocal, cantidad, conexionBd);
+            // Mono's host fails on an empty reply body: a void operation answers without one.
+            if (WebOperationContext.Current != null)
+            {
+                WebOperationContext.Current.OutgoingResponse.SuppressEntityBody = true;
+            }
         }
     }
 }
