@@ -161,12 +161,19 @@ namespace VeltaVik.GarlaTo.Servicios
                 return 0;
             }
             var texto = new StringBuilder(comanda.Mesa + Environment.NewLine + Environment.NewLine);
-            foreach (var linea in pendientes.Where(l => !l.Comentario))
+            // Each comment goes under its article: the one printed now, or the one printed before, named again.
+            var comentarios = pendientes.Where(l => l.Comentario).ToList();
+            foreach (var linea in pendientes.Where(l => !l.Comentario).Concat(comanda.Lineas.Where(l => !l.Comentario && l.Impresa)))
             {
-                texto.AppendLine(linea.Cantidad.ToString("0.##") + " x " + linea.Descripcion);
-                foreach (var comentario in pendientes.Where(c => c.Comentario && c.IdArticulo == linea.IdArticulo && c.NumLinea > linea.NumLinea))
+                var suyos = comentarios.Where(c => c.IdArticulo == linea.IdArticulo).ToList();
+                if (!linea.Impresa || suyos.Count > 0)
+                {
+                    texto.AppendLine((linea.Impresa ? "" : linea.Cantidad.ToString("0.##") + " x ") + linea.Descripcion);
+                }
+                foreach (var comentario in suyos)
                 {
                     texto.AppendLine("    " + comentario.Descripcion);
+                    comentarios.Remove(comentario);
                 }
             }
             var documento = new PrintDocument();

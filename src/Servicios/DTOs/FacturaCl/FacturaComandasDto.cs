@@ -9,7 +9,7 @@ namespace VeltaVik.GarlaTo.Servicios.DTOs.FacturaCl
         public int IdLocal { get; set; }
         public int IdMesa { get; set; }
         public int IdLocalMesa { get; set; }
-        public bool Mesa { get; set; }
+        public string Mesa { get; set; }
         public decimal Total { get; set; }
         public List<LFacturaCl> Lineas { get; set; }
     }
