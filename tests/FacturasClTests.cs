@@ -1,4 +1,8 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using VeltaVik.GarlaTo.Dominio.Entidades;
 using VeltaVik.GarlaTo.WcfServices;
 using Xunit;
@@ -85,6 +89,26 @@ namespace VeltaVik.GarlaTo.Tests
             Assert.Equal(0, servicio.ImprimirComanda(factura.Id, factura.IdLocal, "Cocina"));
             servicio.AnadirComentario(factura.Id, factura.IdLocal, 1, "Con limón", 7);
             Assert.Equal(1, servicio.ImprimirComanda(factura.Id, factura.IdLocal, "Cocina"));
+            // A comment of no article line of the ticket is on paper too, after the articles (cups-pdf: ~/PDF).
+            var carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(carpeta);
+            Array.ForEach(Directory.GetFiles(carpeta, "*.pdf"), File.Delete);
+            servicio.AnadirArticulo(factura.Id, factura.IdLocal, 2, 7, 1, 1, 5, 1, 0, 0);
+            servicio.AnadirComentario(factura.Id, factura.IdLocal, 0, "para llevar", 7);
+            Assert.Equal(2, servicio.ImprimirComanda(factura.Id, factura.IdLocal, "Cocina"));
+            var papel = "";
+            for (var i = 0; i < 60 && !papel.Contains("para llevar"); i++, Thread.Sleep(1000))
+            {
+                foreach (var pdf in Directory.GetFiles(carpeta, "*.pdf"))
+                {
+                    var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+                        { RedirectStandardOutput = true, UseShellExecute = false });
+                    papel = pdftotext.StandardOutput.ReadToEnd();
+                    pdftotext.WaitForExit();
+                }
+            }
+            Assert.Contains("1 x Tortilla", papel);
+            Assert.True(papel.IndexOf("para llevar") > papel.IndexOf("Tortilla"), papel);
             Assert.Contains("Cocina", new ImpresorasService().ObtenerImpresoras());
         }
     }

@@ -161,7 +161,8 @@ namespace VeltaVik.GarlaTo.Servicios
                 return 0;
             }
             var texto = new StringBuilder(comanda.Mesa + Environment.NewLine + Environment.NewLine);
-            // Each comment goes under its article: the one printed now, or the one printed before, named again.
+            // Each comment goes under its article: the one printed now, or the one printed before, named again; the
+            // comments of no article line come after the articles.
             var comentarios = pendientes.Where(l => l.Comentario).ToList();
             foreach (var linea in pendientes.Where(l => !l.Comentario).Concat(comanda.Lineas.Where(l => !l.Comentario && l.Impresa)))
             {
@@ -175,6 +176,10 @@ namespace VeltaVik.GarlaTo.Servicios
                     texto.AppendLine("    " + comentario.Descripcion);
                     comentarios.Remove(comentario);
                 }
+            }
+            foreach (var comentario in comentarios)
+            {
+                texto.AppendLine(comentario.Descripcion);
             }
             var documento = new PrintDocument();
             documento.PrinterSettings.PrinterName = impresora;
