@@ -27,36 +27,36 @@ namespace VeltaVik.GarlaTo.Tests
                 "(2, 1, 'A', 2, '2026-03-10 14:00:00', 1, 2, 2), (3, 1, 'B', 3, '2026-03-20 21:00:00', 1, 1, 1); " +
                 "INSERT INTO LFacturaCl (Id, IdLocal, IdFactura, IdLocalFactura, NumLinea, IdArticulo, Descripcion, Cantidad, Importe, IdTalla, IdColor, Comentario) VALUES " +
                 "(1, 1, 1, 1, 1, 1, 'Caña', 4, 10, 1, 1, 0), (2, 1, 2, 1, 1, 2, 'Tortilla', 3, 12, 2, 2, 0), (3, 1, 2, 1, 2, 2, 'Sin sal', 0, 0, 0, 0, 1), " +
-                "(4, 1, 3, 1, 1, 1, 'Caña', 2, 5, 1, 1, 0), (5, 1, 3, 1, 2, 2, 'Tortilla', 1, 4, 2, 2, 0)");
+                "(4, 1, 3, 1, 1, 1, 'Caña', 2, 5, 1, 1, 0), (5, 1, 3, 1, 2, 2, 'Tortilla', 1.5, 4.5, 2, 2, 0)");
         }
 
         [Fact]
         public void TotalesEnElRangoHastaFechaFinOPorPeriodo()
         {
             var marzo = servicio.ObtenerTotalesVentas(0, 0, "2026-03-01", "2026-03-20");
-            Assert.Equal(new[] { 21m, 6m, 2m }, new[] { marzo.Importe, marzo.Unidades, marzo.Documentos });
+            Assert.Equal(new[] { 21.5m, 6.5m, 2m }, new[] { marzo.Importe, marzo.Unidades, marzo.Documentos });
             Assert.Equal(12m, servicio.ObtenerTotalesVentas(0, 0, "2026-03-01", "2026-03-19").Importe);
-            Assert.Equal(21m, servicio.ObtenerTotalesVentas(3, 1, "2026-03-01", null).Importe);
+            Assert.Equal(21.5m, servicio.ObtenerTotalesVentas(3, 1, "2026-03-01", null).Importe);
             Assert.Equal(12m, servicio.ObtenerTotalesVentas(1, 10, "2026-03-01", "").Importe);
             Assert.Equal(12m, servicio.ObtenerTotalesVentas(2, 2, "2026-03-01", "").Importe);
-            Assert.Equal(31m, servicio.ObtenerTotalesVentas(4, 2, "2025-01-01", "").Importe);
+            Assert.Equal(31.5m, servicio.ObtenerTotalesVentas(4, 2, "2025-01-01", "").Importe);
         }
 
         [Theory]
-        [InlineData("Seccion", "1 Bar 15|2 Cocina 16", "1 2025 10|1 2026 5|2 2026 16")]
-        [InlineData("Grupo", "1 Bebidas 15|2 Comidas 16", "1 2025 10|1 2026 5|2 2026 16")]
-        [InlineData("Marca", "1 Mahou 15|2 Casera 16", "1 2025 10|1 2026 5|2 2026 16")]
-        [InlineData("Talla", "1 S 15|2 M 16", "1 2025 10|1 2026 5|2 2026 16")]
-        [InlineData("Color", "1 Rojo 15|2 Azul 16", "1 2025 10|1 2026 5|2 2026 16")]
-        [InlineData("Empresa", "1 GarlaTo SL 31", "1 2025 10|1 2026 21")]
-        [InlineData("Serie", "A A 22|B B 9", "A 2025 10|A 2026 12|B 2026 9")]
-        [InlineData("Local", "1 Centro 31", "1 2025 10|1 2026 21")]
-        [InlineData("Empleado", "1 Juan 19|2 Marta 12", "1 2025 10|1 2026 9|2 2026 12")]
-        [InlineData("Cliente", "1 Ana 19|2 Luis 12", "1 2025 10|1 2026 9|2 2026 12")]
-        [InlineData("Agente", "1 Juan 12|2 Marta 19", "1 2026 12|2 2025 10|2 2026 9")]
-        [InlineData("Provincia", "Cádiz Cádiz 12|Madrid Madrid 19", "Cádiz 2026 12|Madrid 2025 10|Madrid 2026 9")]
-        [InlineData("Zona", "1 Norte 19|2 Sur 12", "1 2025 10|1 2026 9|2 2026 12")]
-        [InlineData("Actividad", "Comercio Comercio 12|Hostelería Hostelería 19", "Comercio 2026 12|Hostelería 2025 10|Hostelería 2026 9")]
+        [InlineData("Seccion", "1 Bar 15|2 Cocina 16.5", "1 2025 10|1 2026 5|2 2026 16.5")]
+        [InlineData("Grupo", "1 Bebidas 15|2 Comidas 16.5", "1 2025 10|1 2026 5|2 2026 16.5")]
+        [InlineData("Marca", "1 Mahou 15|2 Casera 16.5", "1 2025 10|1 2026 5|2 2026 16.5")]
+        [InlineData("Talla", "1 S 15|2 M 16.5", "1 2025 10|1 2026 5|2 2026 16.5")]
+        [InlineData("Color", "1 Rojo 15|2 Azul 16.5", "1 2025 10|1 2026 5|2 2026 16.5")]
+        [InlineData("Empresa", "1 GarlaTo SL 31.5", "1 2025 10|1 2026 21.5")]
+        [InlineData("Serie", "A A 22|B B 9.5", "A 2025 10|A 2026 12|B 2026 9.5")]
+        [InlineData("Local", "1 Centro 31.5", "1 2025 10|1 2026 21.5")]
+        [InlineData("Empleado", "1 Juan 19.5|2 Marta 12", "1 2025 10|1 2026 9.5|2 2026 12")]
+        [InlineData("Cliente", "1 Ana 19.5|2 Luis 12", "1 2025 10|1 2026 9.5|2 2026 12")]
+        [InlineData("Agente", "1 Juan 12|2 Marta 19.5", "1 2026 12|2 2025 10|2 2026 9.5")]
+        [InlineData("Provincia", "Cádiz Cádiz 12|Madrid Madrid 19.5", "Cádiz 2026 12|Madrid 2025 10|Madrid 2026 9.5")]
+        [InlineData("Zona", "1 Norte 19.5|2 Sur 12", "1 2025 10|1 2026 9.5|2 2026 12")]
+        [InlineData("Actividad", "Comercio Comercio 12|Hostelería Hostelería 19.5", "Comercio 2026 12|Hostelería 2025 10|Hostelería 2026 9.5")]
         public void DesgloseYComparativaPorDimension(string desglose, string ventas, string porAno)
         {
             Assert.Equal(ventas, string.Join("|", servicio.VentasDesglose(4, 2, "2025-01-01", null, desglose)
@@ -75,20 +75,19 @@ namespace VeltaVik.GarlaTo.Tests
         [Fact]
         public void SubdesgloseDeLaSeleccion()
         {
-            var bar = new ListaSeleccion { Ids = new List<string> { "1" } };
-            Assert.Equal("1 Ana 15", string.Join("|", servicio.SubdesgloseVentas(bar, 4, 2, "2025-01-01", null, "Seccion", "Cliente")
-                .Select(d => d.Id + " " + d.Descripcion + " " + d.Importe)));
             var cocina = new ListaSeleccion { Ids = new List<string> { "2" } };
-            Assert.Equal("1 2026 4|2 2026 12", string.Join("|", servicio.SubdesgloseComparativaVentas(cocina, 0, 0, 2025, "Seccion", "Cliente")
+            Assert.Equal("1 Ana 4.5|2 Luis 12", string.Join("|", servicio.SubdesgloseVentas(cocina, 4, 2, "2025-01-01", null, "Seccion", "Cliente")
+                .Select(d => d.Id + " " + d.Descripcion + " " + d.Importe)));
+            Assert.Equal("1 2026 4.5|2 2026 12", string.Join("|", servicio.SubdesgloseComparativaVentas(cocina, 0, 0, 2025, "Seccion", "Cliente")
                 .Select(d => d.Id + " " + d.Ano + " " + d.Importe)));
         }
 
         [Fact]
         public void LineasDelAnoYVentasPorClienteYSeccion()
         {
-            Assert.Equal(new[] { "2 Luis Tortilla Cocina Casera 12", "3 Ana Caña Bar Mahou 5", "3 Ana Tortilla Cocina Casera 4" },
+            Assert.Equal(new[] { "2 Luis Tortilla Cocina Casera 12", "3 Ana Caña Bar Mahou 5", "3 Ana Tortilla Cocina Casera 4.5" },
                 servicio.ObtenerExcelBIVentas(2026).Select(l => l.Numero + " " + l.Cliente + " " + l.Articulo + " " + l.Seccion + " " + l.Marca + " " + l.Importe));
-            Assert.Equal(new[] { "Ana Bar 5", "Ana Cocina 4", "Luis Cocina 12" },
+            Assert.Equal(new[] { "Ana Bar 5", "Ana Cocina 4.5", "Luis Cocina 12" },
                 servicio.VentasClientesSecciones(4, 1, "2026-01-01", null).Select(v => v.Cliente + " " + v.Seccion + " " + v.Importe));
         }
     }

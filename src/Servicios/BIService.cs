@@ -9,7 +9,8 @@ namespace VeltaVik.GarlaTo.Servicios
 {
     /// <summary>
     /// Sales analytics over the article lines of FacturaCl. Every breakdown is one query shape: a dimension's key
-    /// and name (Dimensiones) grouped over the sales of a date range or of the years from one on.
+    /// and name (Dimensiones) grouped over the sales of a date range or of the years from one on. Grouped sums use TOTAL, a
+    /// real for every group: SUM is an integer for whole sums, and Dapper reads a column as the type of its first row.
     /// </summary>
     public class BIService : IBIService
     {
@@ -224,7 +225,7 @@ namespace VeltaVik.GarlaTo.Servicios
         public List<VentasClientePorSeccion> VentasClientesSecciones(int periodo, int intervalo, string desde, string fechaFin)
         {
             return BaseDatos.Consultar<VentasClientePorSeccion>("", "SELECT f.IdCliente, c.Nombre AS Cliente, a.IdSeccion, " +
-                Dimensiones["Seccion"][1] + " AS Seccion, SUM(l.Importe) AS Importe" + Ventas + EnRango +
+                Dimensiones["Seccion"][1] + " AS Seccion, TOTAL(l.Importe) AS Importe" + Ventas + EnRango +
                 " GROUP BY f.IdCliente, a.IdSeccion ORDER BY f.IdCliente, a.IdSeccion", Rango(periodo, intervalo, desde, fechaFin));
         }
 
@@ -276,7 +277,7 @@ namespace VeltaVik.GarlaTo.Servicios
                 return null;
             }
             return BaseDatos.Consultar<DesgloseBI>("", "SELECT CAST(" + dimension[0] + " AS TEXT) AS Id, " + dimension[1] +
-                " AS Descripcion, SUM(l.Importe) AS Importe, SUM(l.Cantidad) AS Unidades" + Ventas + EnRango + condicion +
+                " AS Descripcion, TOTAL(l.Importe) AS Importe, TOTAL(l.Cantidad) AS Unidades" + Ventas + EnRango + condicion +
                 " GROUP BY " + dimension[0] + " ORDER BY " + dimension[0], parametros);
         }
 
@@ -291,7 +292,7 @@ namespace VeltaVik.GarlaTo.Servicios
                 return null;
             }
             return BaseDatos.Consultar<VentasAnoBI>("", "SELECT CAST(" + dimension[0] + " AS TEXT) AS Id, " + dimension[1] +
-                " AS Descripcion, " + Ano + " AS Ano, SUM(l.Importe) AS Importe, SUM(l.Cantidad) AS Unidades" + Ventas + " AND " + Ano +
+                " AS Descripcion, " + Ano + " AS Ano, TOTAL(l.Importe) AS Importe, TOTAL(l.Cantidad) AS Unidades" + Ventas + " AND " + Ano +
                 " >= @desde" + condicion + " GROUP BY " + dimension[0] + ", " + Ano + " ORDER BY " + dimension[0] + ", " + Ano,
                 new { desde, ids });
         }
