@@ -18,8 +18,8 @@ namespace VeltaVik.GarlaTo.WcfServices
     public interface IEmpleadoService
     {
         [OperationContract]
-        [WebInvoke(Method = "POST", UriTemplate = "Autenticar?usuario={usuario}&clave={clave}&conexionBd={conexionBd}",
-            RequestFormat = WebMessageFormat.Json,
+        [WebInvoke(Method = "POST", UriTemplate = "Autenticar?usuario={usuario}&conexionBd={conexionBd}",
+            BodyStyle = WebMessageBodyStyle.WrappedRequest, RequestFormat = WebMessageFormat.Json,
             ResponseFormat = WebMessageFormat.Json)]
         [ApplyDataContractResolver]
         Empleado Autenticar(string usuario, string clave, string conexionBd = "");

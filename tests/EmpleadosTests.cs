@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.ServiceModel.Web;
 using VeltaVik.GarlaTo.Dominio.Entidades.Enumeraciones;
 using VeltaVik.GarlaTo.WcfServices;
 using Xunit;
@@ -21,6 +23,8 @@ namespace VeltaVik.GarlaTo.Tests
         {
             Assert.Equal("Juan Gil", servicio.Autenticar("juan", "1234").Nombre);
             Assert.Null(servicio.Autenticar("juan", "abcd"));
+            // The password travels in the body, never in the URL.
+            Assert.DoesNotContain("clave", typeof(IEmpleadoService).GetMethod("Autenticar").GetCustomAttribute<WebInvokeAttribute>().UriTemplate);
             Assert.Equal(2, servicio.ObtenerEmpleado("marta").Id);
             Assert.Equal(new[] { 1, 2 }, servicio.ObtenerTodos().Select(e => e.Id));
             Assert.Equal(new[] { "marta" }, servicio.BusquedaRapida("ruiz").Select(e => e.Usuario));
