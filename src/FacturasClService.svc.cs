@@ -29,7 +29,7 @@ namespace VeltaVik.GarlaTo.WcfServices
         {
             var servicio = GetServicio();
             var lista = servicio.BusquedaRapida(filtro);
-            return (lista);
+            return lista;
         }
 
         public List<Dominio.FacturaCl> ObtenerTodos()

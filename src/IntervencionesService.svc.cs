@@ -17,7 +17,7 @@ namespace VeltaVik.GarlaTo.WcfServices
     public class IntervencionesService : IIntervencionesService
     {
 
-        public System.Collections.Generic.List<Intervencion> ObtenerIntervenciones(int idTecnico, DateTime fecha)
+        public List<Intervencion> ObtenerIntervenciones(int idTecnico, DateTime fecha)
         {
             try
             {

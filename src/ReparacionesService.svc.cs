@@ -28,7 +28,7 @@ namespace VeltaVik.GarlaTo.WcfServices
             return GetServicio().BusquedaRapida(filtro);
         }
 
-        public List<ReparacionDTO> ObtenerReparaciones(int idTecnico, System.DateTime fecha, int filtro, string conexionBd = "")
+        public List<ReparacionDTO> ObtenerReparaciones(int idTecnico, DateTime fecha, int filtro, string conexionBd = "")
         {
             return GetServicio().ObtenerReparaciones(idTecnico, fecha, filtro, conexionBd);
         }
